@@ -34,8 +34,8 @@ public record EventAlertIn : IValidatableObject
         {
             try
             {
-                // The parse result is discarded; this only proves Body is well-formed JSON.
-                JsonDocument.Parse(Body, default(JsonDocumentOptions));
+                // The parse result is disposed at once; this only proves Body is well-formed JSON.
+                JsonDocument.Parse(Body, default(JsonDocumentOptions)).Dispose();
             }
             catch (JsonException)
             {
