@@ -35,7 +35,7 @@ public record EventAlertIn : IValidatableObject
             try
             {
                 // The parse result is disposed at once; this only proves Body is well-formed JSON.
-                JsonDocument.Parse(Body, default(JsonDocumentOptions)).Dispose();
+                JsonDocument.Parse(Body).Dispose();
             }
             catch (JsonException)
             {
